@@ -1,0 +1,6 @@
+namespace ALVIRIO.Configs
+{
+    public class Window
+    {
+    }
+}
