@@ -84,7 +84,7 @@ namespace ALVIRIO.Configs
 
         public class FilterInfo_LIN
         {
-            public FilterInfo Info { get; set; } = new FilterInfo() { FilterType = TRACE_FILTER_ITEM_TYPE.SYSV };
+            public FilterInfo Info { get; set; } = new FilterInfo() { FilterType = TRACE_FILTER_ITEM_TYPE.LIN };
 
             public int FrameID { get; set; }
             public bool FindDBC { get; set; }
@@ -193,8 +193,8 @@ namespace ALVIRIO.Configs
             public short EthType { get; set; }
             public List<int> nSrcIpv4 { get; set; } = Enumerable.Repeat(0, 4).ToList();
             public List<int> nDstIpv4 { get; set; } = Enumerable.Repeat(0, 4).ToList();
-            public List<short> nSrcIpv6 { get; set; } = Enumerable.Repeat((short)0, 4).ToList();
-            public List<short> nDstIpv6 { get; set; } = Enumerable.Repeat((short)0, 4).ToList();
+            public List<short> nSrcIpv6 { get; set; } = Enumerable.Repeat((short)0, 8).ToList();
+            public List<short> nDstIpv6 { get; set; } = Enumerable.Repeat((short)0, 8).ToList();
             public short PacketType { get; set; }
             public int Src_Port;
             public int Dst_Port;

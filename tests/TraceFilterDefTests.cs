@@ -33,6 +33,7 @@ namespace ALVIRIO.Configs.Tests
             Assert.Equal(TRACE_FILTER_ITEM_TYPE.DIAG, new TraceFilterDef.FilterInfo_Diag().Info.FilterType);
             Assert.Equal(TRACE_FILTER_ITEM_TYPE.ENV, new TraceFilterDef.FilterInfo_Env().Info.FilterType);
             Assert.Equal(TRACE_FILTER_ITEM_TYPE.SYSV, new TraceFilterDef.FilterInfo_SysVar().Info.FilterType);
+            Assert.Equal(TRACE_FILTER_ITEM_TYPE.LIN, new TraceFilterDef.FilterInfo_LIN().Info.FilterType);
             Assert.Equal(TRACE_FILTER_ITEM_TYPE.EVENT, new TraceFilterDef.FilterInfo_Event().Info.FilterType);
             Assert.Equal(TRACE_FILTER_ITEM_TYPE.ETH, new TraceFilterDef.FilterInfo_ETH().Info.FilterType);
 
@@ -68,12 +69,15 @@ namespace ALVIRIO.Configs.Tests
             record.DstAddress[5] = 0x2B;
             record.nSrcIpv4[3] = 1;
             record.nDstIpv4[3] = 2;
+            record.nSrcIpv6[7] = 5;
+            record.nDstIpv6[7] = 6;
 
             Assert.Equal(new[] { 0, 0, 0, 0, 0, 0x1A }, eth.SrcAddress);
             Assert.Equal(new[] { 0, 0, 0, 2 }, eth.DstIp);
             Assert.Equal(4, eth.DstIpv6[7]);
             Assert.Equal(0x2B, record.DstAddress[5]);
             Assert.Equal(1, record.nSrcIpv4[3]);
+            Assert.Equal(6, record.nDstIpv6[7]);
         }
 
         [Fact]
