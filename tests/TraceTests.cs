@@ -1,4 +1,3 @@
-using ALVIRIO.Configs;
 using Xunit;
 
 namespace ALVIRIO.Configs.Tests
